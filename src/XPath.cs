@@ -263,5 +263,187 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 				}
 			}
 		}
+
+		public JJTXPathState amw = new JJTXPathState();
+		int amx = -1;
+		Token token = new Token();
+		XPathTokenManager token_source;
+		int jj_gen;
+		int[] jj_la1 = new int[133];
+
+		public XPath(System.IO.TextReader stream)
+		{
+			this.token_source = new XPathTokenManager(stream);
+		}
+
+		int jj_ntk()
+		{
+			if (this.token.next == null)
+			{
+				this.token.next = this.token_source.getNextToken();
+			}
+			return this.amx = this.token.next.kind;
+		}
+
+		Token jj_consume_token(int kind)
+		{
+			this.jj_ntk();
+			this.amx = -1;
+			if (this.token.next.kind != kind)
+			{
+				throw new ParseException("Encountered \"" + this.token.next.image + "\" at column " + this.token.next.beginColumn + ".");
+			}
+			this.jj_gen++;
+			return this.token = this.token.next;
+		}
+
+		SimpleNode jjtScope(int id, Action production)
+		{
+			SimpleNode n = new SimpleNode(this, id);
+			this.amw.openNodeScope(n);
+			try
+			{
+				production();
+			}
+			catch
+			{
+				this.amw.clearNodeScope(n);
+				throw;
+			}
+			this.amw.closeNodeScope(n, true);
+			return n;
+		}
+
+		void jjtToken(int kind, int id)
+		{
+			this.jjtScope(id, () => this.jj_consume_token(kind)).processToken(this.token);
+		}
+
+		// Whichever of two kinds comes next; any other is reported when b is consumed.
+		int jj_pick(int a, int b)
+		{
+			return this.jj_ntk() == a ? a : b;
+		}
+
+		void Expr()
+		{
+			int k = this.jj_ntk();
+			if (k is >= 1 and <= 3)
+			{
+				this.NumericLiteral();
+			}
+			else if (k is >= 84 and <= 91 or 151)
+			{
+				this.ComputedConstructor();
+			}
+			else
+			{
+				this.DirectConstructor();
+			}
+		}
+
+		// The kind, Expr(), then "}".
+		void enclosedExpr(int kind)
+		{
+			this.jj_consume_token(kind);
+			this.Expr();
+			this.jj_consume_token(242);
+		}
+
+		public void DirElemConstructor()
+		{
+			this.jjtScope(205, () =>
+			{
+				this.jj_consume_token(this.jj_pick(196, 197));
+				this.jjtToken(238, 206);
+				while (this.jj_ntk() == 239)
+				{
+					this.jjtToken(239, 207);
+				}
+				if (this.jj_consume_token(this.jj_pick(235, 234)).kind == 234)
+				{
+					while (this.jj_ntk() != 236)
+					{
+						if (this.amx == 241)
+						{
+							this.jjtToken(241, 208);
+						}
+						else if (this.amx == 240)
+						{
+							this.enclosedExpr(240);
+						}
+						else
+						{
+							this.DirectConstructor();
+						}
+					}
+					this.jj_consume_token(236);
+					this.jj_consume_token(238);
+					this.jj_consume_token(237);
+				}
+			});
+		}
+
+		public void DirCommentConstructor()
+		{
+			this.jjtToken(this.jj_pick(232, 233), 209);
+		}
+
+		public void DirPIConstructor()
+		{
+			this.jjtToken(this.jj_pick(15, 16), 210);
+		}
+
+		public void CompDocConstructor()
+		{
+			this.jjtScope(211, () => this.enclosedExpr(151));
+		}
+
+		public void CompTextConstructor()
+		{
+			this.jjtScope(214, () => this.enclosedExpr(91));
+		}
+
+		public void CompCommentConstructor()
+		{
+			this.jjtScope(215, () => this.enclosedExpr(88));
+		}
+
+		public void CompElemConstructor()
+		{
+			this.compNamedConstructor(212, 84, 89);
+		}
+
+		public void CompAttrConstructor()
+		{
+			this.compNamedConstructor(213, 85, 90);
+		}
+
+		public void CompPIConstructor()
+		{
+			this.compNamedConstructor(216, 86, 87);
+		}
+
+		// The named keyword as leaf 217, or the bare one, Expr(), "}", "{"; then an optional Expr() and "}".
+		void compNamedConstructor(int id, int named, int bare)
+		{
+			this.jjtScope(id, () =>
+			{
+				if (this.jj_ntk() == named)
+				{
+					this.jjtToken(named, 217);
+				}
+				else
+				{
+					this.enclosedExpr(bare);
+					this.jj_consume_token(240);
+				}
+				if (this.jj_ntk() != 242)
+				{
+					this.Expr();
+				}
+				this.jj_consume_token(242);
+			});
+		}
 	}
 }
