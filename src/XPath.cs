@@ -15,12 +15,12 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 					jj_consume_token(1);
 					SimpleNode __jjtn000 = new SimpleNode(this, 145);
 					int __jjtc000 = 1;
-					this.amw.openNodeScope(__jjtn000);
+					this.jjtree.openNodeScope(__jjtn000);
 					try
 					{
 						// The node is closed before processToken, so it is already on the tree
 						// stack with no children when it reads the token.
-						this.amw.closeNodeScope(__jjtn000, true);
+						this.jjtree.closeNodeScope(__jjtn000, true);
 						// Clearing the flag first keeps the finally block from closing the scope
 						// twice if processToken throws.
 						__jjtc000 = 0;
@@ -30,7 +30,7 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 					{
 						if (__jjtc000 != 0)
 						{
-							this.amw.closeNodeScope(__jjtn000, true);
+							this.jjtree.closeNodeScope(__jjtn000, true);
 						}
 					}
 					break;
@@ -41,10 +41,10 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 					jj_consume_token(2);
 					SimpleNode __jjtn001 = new SimpleNode(this, 146);
 					int __jjtc001 = 1;
-					this.amw.openNodeScope(__jjtn001);
+					this.jjtree.openNodeScope(__jjtn001);
 					try
 					{
-						this.amw.closeNodeScope(__jjtn001, true);
+						this.jjtree.closeNodeScope(__jjtn001, true);
 						__jjtc001 = 0;
 						__jjtn001.processToken(token);
 					}
@@ -52,7 +52,7 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 					{
 						if (__jjtc001 != 0)
 						{
-							this.amw.closeNodeScope(__jjtn001, true);
+							this.jjtree.closeNodeScope(__jjtn001, true);
 						}
 					}
 					break;
@@ -63,10 +63,10 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 					jj_consume_token(3);
 					SimpleNode __jjtn002 = new SimpleNode(this, 147);
 					int __jjtc002 = 1;
-					this.amw.openNodeScope(__jjtn002);
+					this.jjtree.openNodeScope(__jjtn002);
 					try
 					{
-						this.amw.closeNodeScope(__jjtn002, true);
+						this.jjtree.closeNodeScope(__jjtn002, true);
 						__jjtc002 = 0;
 						__jjtn002.processToken(token);
 					}
@@ -74,7 +74,7 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 					{
 						if (__jjtc002 != 0)
 						{
-							this.amw.closeNodeScope(__jjtn002, true);
+							this.jjtree.closeNodeScope(__jjtn002, true);
 						}
 					}
 					break;
@@ -99,7 +99,7 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 		{
 			SimpleNode __jjtn000 = new SimpleNode(this, 153);
 			int __jjtc000 = 1;
-			this.amw.openNodeScope(__jjtn000);
+			this.jjtree.openNodeScope(__jjtn000);
 			try
 			{
 				switch ((this.amx != -1) ? this.amx : this.jj_ntk())
@@ -142,12 +142,12 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 				// popped instead.
 				if (__jjtc000 != 0)
 				{
-					this.amw.clearNodeScope(__jjtn000);
+					this.jjtree.clearNodeScope(__jjtn000);
 					__jjtc000 = 0;
 				}
 				else
 				{
-					this.amw.popNode();
+					this.jjtree.popNode();
 				}
 				// The catch takes every exception, so each kind is rethrown as its own type.
 				// Anything neither RuntimeException nor ParseException is cast to Error, the only
@@ -168,7 +168,7 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 				// discarding the scope.
 				if (__jjtc000 != 0)
 				{
-					this.amw.closeNodeScope(__jjtn000, true);
+					this.jjtree.closeNodeScope(__jjtn000, true);
 				}
 			}
 		}
@@ -180,7 +180,7 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 			// or two keyword token kinds.
 			SimpleNode __jjtn000 = new SimpleNode(this, 204);
 			int __jjtc000 = 1;
-			this.amw.openNodeScope(__jjtn000);
+			this.jjtree.openNodeScope(__jjtn000);
 			try
 			{
 				switch ((this.amx != -1) ? this.amx : this.jj_ntk())
@@ -238,12 +238,12 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 				global::System.Exception __jjte000 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::System.Exception>(__jjte000_, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
 				if (__jjtc000 != 0)
 				{
-					this.amw.clearNodeScope(__jjtn000);
+					this.jjtree.clearNodeScope(__jjtn000);
 					__jjtc000 = 0;
 				}
 				else
 				{
-					this.amw.popNode();
+					this.jjtree.popNode();
 				}
 				if (__jjte000 is global::java.lang.RuntimeException)
 				{
@@ -259,12 +259,12 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 			{
 				if (__jjtc000 != 0)
 				{
-					this.amw.closeNodeScope(__jjtn000, true);
+					this.jjtree.closeNodeScope(__jjtn000, true);
 				}
 			}
 		}
 
-		public JJTXPathState amw = new JJTXPathState();
+		public JJTXPathState jjtree = new JJTXPathState();
 		int amx = -1;
 		Token token = new Token();
 		XPathTokenManager token_source;
@@ -300,17 +300,17 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 		SimpleNode jjtScope(int id, Action production)
 		{
 			SimpleNode n = new SimpleNode(this, id);
-			this.amw.openNodeScope(n);
+			this.jjtree.openNodeScope(n);
 			try
 			{
 				production();
 			}
 			catch
 			{
-				this.amw.clearNodeScope(n);
+				this.jjtree.clearNodeScope(n);
 				throw;
 			}
-			this.amw.closeNodeScope(n, true);
+			this.jjtree.closeNodeScope(n, true);
 			return n;
 		}
 

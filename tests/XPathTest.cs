@@ -9,7 +9,7 @@ public class XPathTest
 	{
 		XPath p = new XPath(new StringReader(text));
 		production(p);
-		return p.amw.rootNode().ToString();
+		return p.jjtree.rootNode().ToString();
 	}
 
 	[Fact]
