@@ -7,8 +7,8 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 		[global::IKVM.Attributes.ThrowsAttribute(new string[] { "org.apache.jackrabbit.spi.commons.query.xpath.ParseException" })]
 		public void NumericLiteral()
 		{
-			// When amx is -1, jj_ntk() supplies the next token kind.
-			switch ((this.amx != -1) ? this.amx : this.jj_ntk())
+			// When jj_next_kind is -1, jj_ntk() supplies the next token kind.
+			switch ((this.jj_next_kind != -1) ? this.jj_next_kind : this.jj_ntk())
 			{
 				case 1:
 				{
@@ -102,7 +102,7 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 			this.jjtree.openNodeScope(__jjtn000);
 			try
 			{
-				switch ((this.amx != -1) ? this.amx : this.jj_ntk())
+				switch ((this.jj_next_kind != -1) ? this.jj_next_kind : this.jj_ntk())
 				{
 					case 196:
 					case 197:
@@ -183,7 +183,7 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 			this.jjtree.openNodeScope(__jjtn000);
 			try
 			{
-				switch ((this.amx != -1) ? this.amx : this.jj_ntk())
+				switch ((this.jj_next_kind != -1) ? this.jj_next_kind : this.jj_ntk())
 				{
 					case 84:
 					case 89:
@@ -265,7 +265,7 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 		}
 
 		public JJTXPathState jjtree = new JJTXPathState();
-		int amx = -1;
+		int jj_next_kind = -1;
 		Token token = new Token();
 		XPathTokenManager token_source;
 		int jj_gen;
@@ -282,13 +282,13 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 			{
 				this.token.next = this.token_source.getNextToken();
 			}
-			return this.amx = this.token.next.kind;
+			return this.jj_next_kind = this.token.next.kind;
 		}
 
 		Token jj_consume_token(int kind)
 		{
 			this.jj_ntk();
-			this.amx = -1;
+			this.jj_next_kind = -1;
 			if (this.token.next.kind != kind)
 			{
 				throw new ParseException("Encountered \"" + this.token.next.image + "\" at column " + this.token.next.beginColumn + ".");
@@ -364,11 +364,11 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 				{
 					while (this.jj_ntk() != 236)
 					{
-						if (this.amx == 241)
+						if (this.jj_next_kind == 241)
 						{
 							this.jjtToken(241, 208);
 						}
-						else if (this.amx == 240)
+						else if (this.jj_next_kind == 240)
 						{
 							this.enclosedExpr(240);
 						}
