@@ -154,11 +154,11 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 				// other kind a ParseException-only method can throw.
 				if (__jjte000 is global::java.lang.RuntimeException)
 				{
-					throw (global::java.lang.RuntimeException)__jjte000;
+					throw __jjte000;
 				}
 				if (__jjte000 is ParseException)
 				{
-					throw (ParseException)__jjte000;
+					throw __jjte000;
 				}
 				throw (global::java.lang.Error)__jjte000;
 			}
@@ -247,11 +247,11 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 				}
 				if (__jjte000 is global::java.lang.RuntimeException)
 				{
-					throw (global::java.lang.RuntimeException)__jjte000;
+					throw __jjte000;
 				}
 				if (__jjte000 is ParseException)
 				{
-					throw (ParseException)__jjte000;
+					throw __jjte000;
 				}
 				throw (global::java.lang.Error)__jjte000;
 			}
