@@ -4,7 +4,7 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 {
 	public partial class XPath
 	{
-		[global::IKVM.Attributes.ThrowsAttribute(new string[] { "org.apache.jackrabbit.spi.commons.query.xpath.ParseException" })]
+		[IKVM.Attributes.ThrowsAttribute(new string[] { "org.apache.jackrabbit.spi.commons.query.xpath.ParseException" })]
 		public void NumericLiteral()
 		{
 			// When jj_next_kind is -1, jj_ntk() supplies the next token kind.
@@ -94,7 +94,7 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 			}
 		}
 		
-		[global::IKVM.Attributes.ThrowsAttribute(new string[] { "org.apache.jackrabbit.spi.commons.query.xpath.ParseException" })]
+		[IKVM.Attributes.ThrowsAttribute(new string[] { "org.apache.jackrabbit.spi.commons.query.xpath.ParseException" })]
 		public void DirectConstructor()
 		{
 			SimpleNode __jjtn000 = new SimpleNode(this, 153);
@@ -134,9 +134,9 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 					
 				}
 			}
-			catch (global::System.Exception __jjte000_)
+			catch (Exception __jjte000_)
 			{
-				global::System.Exception __jjte000 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::System.Exception>(__jjte000_, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
+				Exception __jjte000 = IKVM.Runtime.ByteCodeHelper.MapException<Exception>(__jjte000_, IKVM.Runtime.ByteCodeHelper.MapFlags.None);
 				// A flag still set means the scope is open: clearing it drops the node and the
 				// children it gathered. Otherwise the node was already closed and pushed, so it is
 				// popped instead.
@@ -152,7 +152,7 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 				// The catch takes every exception, so each kind is rethrown as its own type.
 				// Anything neither RuntimeException nor ParseException is cast to Error, the only
 				// other kind a ParseException-only method can throw.
-				if (__jjte000 is global::java.lang.RuntimeException)
+				if (__jjte000 is java.lang.RuntimeException)
 				{
 					throw __jjte000;
 				}
@@ -160,7 +160,7 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 				{
 					throw __jjte000;
 				}
-				throw (global::java.lang.Error)__jjte000;
+				throw (java.lang.Error)__jjte000;
 			}
 			finally
 			{
@@ -173,7 +173,7 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 			}
 		}
 		
-		[global::IKVM.Attributes.ThrowsAttribute(new string[] { "org.apache.jackrabbit.spi.commons.query.xpath.ParseException" })]
+		[IKVM.Attributes.ThrowsAttribute(new string[] { "org.apache.jackrabbit.spi.commons.query.xpath.ParseException" })]
 		public void ComputedConstructor()
 		{
 			// Node 204 wraps whichever computed constructor the next token selects, each from one
@@ -233,9 +233,9 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 					
 				}
 			}
-			catch (global::System.Exception __jjte000_)
+			catch (Exception __jjte000_)
 			{
-				global::System.Exception __jjte000 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::System.Exception>(__jjte000_, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
+				Exception __jjte000 = IKVM.Runtime.ByteCodeHelper.MapException<Exception>(__jjte000_, IKVM.Runtime.ByteCodeHelper.MapFlags.None);
 				if (__jjtc000 != 0)
 				{
 					this.jjtree.clearNodeScope(__jjtn000);
@@ -245,7 +245,7 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 				{
 					this.jjtree.popNode();
 				}
-				if (__jjte000 is global::java.lang.RuntimeException)
+				if (__jjte000 is java.lang.RuntimeException)
 				{
 					throw __jjte000;
 				}
@@ -253,7 +253,7 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 				{
 					throw __jjte000;
 				}
-				throw (global::java.lang.Error)__jjte000;
+				throw (java.lang.Error)__jjte000;
 			}
 			finally
 			{
