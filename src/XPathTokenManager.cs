@@ -7,15 +7,15 @@ namespace org.apache.jackrabbit.spi.commons.query.xpath
 {
 	public class XPathTokenManager
 	{
-		const string N = @"[\p{L}_][\w.-]*", Q = N + "(:" + N + ")?", PI = @"<\?" + N + @"(\s.*?)?\?>", CM = "<!--((?!--).)*-->", B = @"\s*\{";
+		const string NCName = @"[\p{L}_][\w.-]*", QName = NCName + "(:" + NCName + ")?", PI = @"<\?" + NCName + @"(\s.*?)?\?>", Comment = "<!--((?!--).)*-->", Brace = @"\s*\{";
 
 		// One rule table a lexical state: DEFAULT, START_TAG, ELEMENT_CONTENT, END_TAG. A group's number is its token kind.
 		static readonly Regex[] rules = new string[]
 		{
-			@"(?<3>(\.\d+|\d+(\.\d*)?)[eE][+-]?\d+)|(?<2>\.\d+|\d+\.\d*)|(?<1>\d+)|(?<15>" + PI + ")|(?<232>" + CM + @")|(?<196><)|(?<84>element\s+" + Q + B + @")|(?<85>attribute\s+" + Q + B + @")|(?<86>processing-instruction\s+" + N + B + ")|(?<87>processing-instruction" + B + ")|(?<88>comment" + B + ")|(?<89>element" + B + ")|(?<90>attribute" + B + ")|(?<91>text" + B + ")|(?<151>document" + B + @")|(?<240>\{)|(?<242>})",
-			"(?<234>>)|(?<235>/>)|(?<239>" + Q + @"\s*=\s*(""[^""]*""|'[^']*'))|(?<238>" + Q + ")",
-			"(?<16>" + PI + ")|(?<233>" + CM + @")|(?<236></)|(?<197><)|(?<240>\{)|(?<241>[^<{]+)",
-			"(?<237>>)|(?<238>" + Q + ")"
+			@"(?<3>(\.\d+|\d+(\.\d*)?)[eE][+-]?\d+)|(?<2>\.\d+|\d+\.\d*)|(?<1>\d+)|(?<15>" + PI + ")|(?<232>" + Comment + @")|(?<196><)|(?<84>element\s+" + QName + Brace + @")|(?<85>attribute\s+" + QName + Brace + @")|(?<86>processing-instruction\s+" + NCName + Brace + ")|(?<87>processing-instruction" + Brace + ")|(?<88>comment" + Brace + ")|(?<89>element" + Brace + ")|(?<90>attribute" + Brace + ")|(?<91>text" + Brace + ")|(?<151>document" + Brace + @")|(?<240>\{)|(?<242>})",
+			"(?<234>>)|(?<235>/>)|(?<239>" + QName + @"\s*=\s*(""[^""]*""|'[^']*'))|(?<238>" + QName + ")",
+			"(?<16>" + PI + ")|(?<233>" + Comment + @")|(?<236></)|(?<197><)|(?<240>\{)|(?<241>[^<{]+)",
+			"(?<237>>)|(?<238>" + QName + ")"
 		}.Select(p => new Regex(@"\G(?:" + p + ")", RegexOptions.ExplicitCapture | RegexOptions.Singleline)).ToArray();
 
 		string input;
